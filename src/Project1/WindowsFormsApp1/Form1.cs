@@ -86,6 +86,10 @@ namespace WindowsFormsApp1
             sr.Load(fullPath);
             sr.Compile();
 
+            dtDelay.TableName = "dtDelay";
+            dt.TableName = "dtPart";
+            dtDesc.TableName = "dtDesc";
+
             sr.RegData(dtDelay);
             sr.RegData(dt);
             sr.RegData(dtDesc);
