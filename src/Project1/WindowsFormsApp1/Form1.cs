@@ -80,9 +80,9 @@ namespace WindowsFormsApp1
 
             #region ساخت نمایشگر و پرینتر
             Stimulsoft.Report.StiReport sr = new Stimulsoft.Report.StiReport();
-            string fulA1 = "Report\\ReportTest.mrt";
+            string relativePath = "Report\\ReportTest.mrt";
 
-            string fullPath = AppDomain.CurrentDomain.BaseDirectory + fulA1;
+            string fullPath = AppDomain.CurrentDomain.BaseDirectory + relativePath;
             sr.Load(fullPath);
             sr.Compile();
 
@@ -171,9 +171,9 @@ namespace WindowsFormsApp1
 
             #region ساخت نمایشگر و پرینتر
             Stimulsoft.Report.StiReport sr = new Stimulsoft.Report.StiReport();
-            string fulA1 = "Report\\ReportTest.mrt";
+            string relativePath = "Report\\ReportTest.mrt";
 
-            string fullPath = AppDomain.CurrentDomain.BaseDirectory + fulA1;
+            string fullPath = AppDomain.CurrentDomain.BaseDirectory + relativePath;
             sr.Load(fullPath);
             sr.Compile();
 
